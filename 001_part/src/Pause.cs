@@ -70,14 +70,14 @@ public class Pause : MonoBehaviour {
 				Application.LoadLevel(NameLevel);
 			}
 			
-			if(GUI.Button(new Rect(Screen.width/w,Screen.height/s,Screen.width/10,Screen.height/6),string.Empty,Exit))
+			if(GUI.Button(new Rect(Screen.width/a,Screen.height/s,Screen.width/10,Screen.height/6),string.Empty,Exit))
 			{
 				Time.timeScale = 1;
 				// Build index 0 is expected to be the menu scene.
 				Application.LoadLevel(0);
 			}
 			
-			if(GUI.Button(new Rect(Screen.width/w,Screen.height/s,Screen.width/10,Screen.height/6),string.Empty,Play))
+			if(GUI.Button(new Rect(Screen.width/d,Screen.height/s,Screen.width/10,Screen.height/6),string.Empty,Play))
 			{
 				Time.timeScale = 1;
 				pauseBool = false;
