@@ -86,12 +86,17 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Car3_NeedsCar2_AndCosts25000()
+	public void CarPrices_Car2Costs10000_Car3NeedsCar2AndCosts25000()
 	{
-		Play.Scene("Menu", ("Money", 40000));
+		Play.Scene("Menu", ("Money", 9999));
 		Driver.Click(PlayX, PlayY);
 		Driver.Click(SummerX, TrackY);
 		Driver.Click(RightX, RightY);
+		Driver.Click(CarX, CarY);
+		Assert.Equal(0, PlayerPrefs.GetInt("Machine"));
+		Assert.True(Play.Drawn("Have not money"));
+		Driver.Click(OkX, OkY);
+		PlayerPrefs.SetInt("Money", 40000);
 		Driver.Click(RightX, RightY);
 		Driver.Click(CarX, CarY);
 		Assert.Equal(0, PlayerPrefs.GetInt("Machine"));
@@ -105,18 +110,6 @@ public class MenuTests
 		Driver.Click(CarX, CarY);
 		Assert.Equal(3, PlayerPrefs.GetInt("Machine"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Money"));
-	}
-
-	[Fact]
-	public void Car2_RefusedBelow10000()
-	{
-		Play.Scene("Menu", ("Money", 9999));
-		Driver.Click(PlayX, PlayY);
-		Driver.Click(SummerX, TrackY);
-		Driver.Click(RightX, RightY);
-		Driver.Click(CarX, CarY);
-		Assert.Equal(0, PlayerPrefs.GetInt("Machine"));
-		Assert.True(Play.Drawn("Have not money"));
 	}
 
 	[Fact]
