@@ -60,11 +60,13 @@ public static class Scenes
 		return go;
 	}
 
-	static void MainCamera(float x, float y)
+	static GameObject MainCamera(float x, float y)
 	{
 		GameObject go = Make("Main Camera", x, y);
+		go.transform.position = new Vector3(x, y, -10f);
 		go.tag = "MainCamera";
 		go.AddComponent<UnityEngine.Camera>().orthographicSize = 15f;
+		return go;
 	}
 
 	static void MenuScene()
@@ -139,10 +141,7 @@ public static class Scenes
 			chooser.Cars[i] = car;
 		}
 
-		GameObject view = Make("Main Camera", 0f, -10.5f);
-		view.transform.position = new Vector3(0f, -10.5f, -10f);
-		view.tag = "MainCamera";
-		view.AddComponent<UnityEngine.Camera>().orthographicSize = 15f;
+		GameObject view = MainCamera(0f, -10.5f);
 		Add<CameraFolow>(view);
 		Add<CameraFOV>(view);
 		CameraScript follow = Add<CameraScript>(Make("FollowCamera", 0f, -10.5f));

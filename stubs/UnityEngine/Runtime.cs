@@ -28,13 +28,12 @@ namespace UnityEngine
     public sealed class Input
     {
         public static bool GetKey(KeyCode key) { return Driver.down.Contains(key.ToString()); }
-        public static bool GetKeyDown(KeyCode key) { return GetKey(key) && !Driver.wasDown.Contains(key.ToString()); }
+        public static bool GetKeyDown(KeyCode key) { return WentDown(key.ToString()); }
         public static bool GetKeyUp(KeyCode key) { return !GetKey(key) && Driver.wasDown.Contains(key.ToString()); }
+        public static bool GetButtonDown(string buttonName) { return WentDown(buttonName); }
 
-        public static bool GetButtonDown(string buttonName)
-        {
-            return Driver.down.Contains(buttonName) && !Driver.wasDown.Contains(buttonName);
-        }
+        // Held in this frame and not in the one before.
+        static bool WentDown(string name) { return Driver.down.Contains(name) && !Driver.wasDown.Contains(name); }
 
         // In screen pixels from the bottom-left.
         public static Vector3 mousePosition { get { return Driver.mouse; } }
