@@ -121,6 +121,7 @@ public static class Program
 				if (c is SpriteRenderer s)
 					parts += "; SpriteRenderer " + (s.enabled ? "on" : "off") + " sprite " + (s.sprite == null ? "none" : s.sprite.name)
 						+ " colour " + Text(s.color.r) + "," + Text(s.color.g) + "," + Text(s.color.b);
+				else if (c is UnityEngine.Camera camera) parts += "; Camera size " + Text(camera.orthographicSize);
 				else if (c is Renderer r) parts += "; " + c.GetType().Name + (r.enabled ? " on" : " off");
 				else if (c is MonoBehaviour b) parts += "; " + c.GetType().Name + (b.enabled ? " on" : " off");
 			}
