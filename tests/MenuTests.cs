@@ -14,6 +14,16 @@ public class MenuTests
 	static Menu Title { get { return Play.Find("Menu").GetComponent<Menu>(); } }
 	static Garaj Garage { get { return Play.Find("Menu").GetComponent<Garaj>(); } }
 
+	// From the title with the given money: Play, the summer track, then a click on car 2.
+	static void ClickCar2(int money)
+	{
+		Play.Scene("Menu", ("Money", money));
+		Driver.Click(PlayX, PlayY);
+		Driver.Click(SummerX, TrackY);
+		Driver.Click(RightX, RightY);
+		Driver.Click(CarX, CarY);
+	}
+
 	[Fact]
 	public void Job1_TitleOpensTrackChoiceAndGarage_AWipesSaves_ExitQuits()
 	{
@@ -72,11 +82,7 @@ public class MenuTests
 	[Fact]
 	public void Job3_BuysCar2_ChoosesIt_AndLoadsTheTrack()
 	{
-		Play.Scene("Menu", ("Money", 12000));
-		Driver.Click(PlayX, PlayY);
-		Driver.Click(SummerX, TrackY);
-		Driver.Click(RightX, RightY);
-		Driver.Click(CarX, CarY);
+		ClickCar2(12000);
 		Assert.Equal(2, PlayerPrefs.GetInt("Machine"));
 		Assert.Equal(2000, PlayerPrefs.GetInt("Money"));
 		Driver.Click(CarX, CarY);
@@ -88,11 +94,7 @@ public class MenuTests
 	[Fact]
 	public void CarPrices_Car2Costs10000_Car3NeedsCar2AndCosts25000()
 	{
-		Play.Scene("Menu", ("Money", 9999));
-		Driver.Click(PlayX, PlayY);
-		Driver.Click(SummerX, TrackY);
-		Driver.Click(RightX, RightY);
-		Driver.Click(CarX, CarY);
+		ClickCar2(9999);
 		Assert.Equal(0, PlayerPrefs.GetInt("Machine"));
 		Assert.True(Play.Drawn("Have not money"));
 		Driver.Click(OkX, OkY);
