@@ -25,7 +25,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job1_TitleOpensTrackChoiceAndGarage_AWipesSaves_ExitQuits()
+	public void Job1_TitleOpensTrackChoiceAndGarage_AKeepsSaves_ExitQuits()
 	{
 		Play.Scene("Menu", ("Money", 700));
 		Driver.Click(PlayX, PlayY);
@@ -37,7 +37,7 @@ public class MenuTests
 		Driver.Click(GarageMenuX, GarageMenuY);
 		Assert.True(Title.enabled);
 		Driver.Key("A");
-		Assert.Equal(0, PlayerPrefs.GetInt("Money"));
+		Assert.Equal(700, PlayerPrefs.GetInt("Money"));
 		Driver.Click(ExitX, ExitY);
 		Assert.True(Driver.Quitted);
 	}

@@ -139,6 +139,9 @@ public class RaceTests
 		Assert.Equal(131, PlayerPrefs.GetInt("Money"));
 		Assert.Equal(3, Driver.Lines.Count(l => l == "[sound] coinClip volume 1"));
 		Assert.DoesNotContain(Object.FindObjectsOfType(typeof(Coint)), c => ((Coint)c).transform.position.x < car.transform.position.x - 2f);
+		Play.Race("Map_1_Summer");
+		Driver.Frames(200);
+		Assert.True(Play.Find("Coin").transform.position.y > -10f);
 	}
 
 	[Fact]

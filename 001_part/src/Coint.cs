@@ -6,6 +6,7 @@ public class Coint : MonoBehaviour {
 	public AudioClip DestroyClip;
 	public Vector3 Tra_Down;
 	public Vector3 Tra_Up;
+	private bool goingUp;
 
 	void Start(){
 		Car = GameObject.FindGameObjectWithTag ("Car");
@@ -18,12 +19,14 @@ public class Coint : MonoBehaviour {
 	void Update () 
 	{
 		if (transform.position == Tra_Down) {
+			goingUp = true;
 			// Vector2.Lerp drops z, matching the targets' z of 0.
 			transform.position = Vector2.Lerp (transform.position, Tra_Up, Time.deltaTime * 5);
 		} else if (transform.position == Tra_Up) {
+			goingUp = false;
 			transform.position = Vector2.Lerp (transform.position, Tra_Down, Time.deltaTime * 5);
 		} else if (transform.position != Tra_Up && transform.position != Tra_Down) {
-			transform.position = Vector2.Lerp (transform.position, Tra_Down, Time.deltaTime * 5);
+			transform.position = Vector2.Lerp (transform.position, goingUp ? Tra_Up : Tra_Down, Time.deltaTime * 5);
 		}
 
 		// The coin is removed once the car is within 2 units, checked every frame.

@@ -61,6 +61,8 @@ public class Garaj : MonoBehaviour {
 	/// money notice comes last.
 	/// </summary>
 	void OnGUI () {
+		// While the money notice shows, the controls under it take no click.
+		GUI.enabled = !NotMoney;
 		// The full-screen background is drawn first so that every later box and button renders
 		// over it.
 		GUI.Box(new Rect (0,0,Screen.width,Screen.height),string.Empty,BackGround);
@@ -147,6 +149,7 @@ public class Garaj : MonoBehaviour {
 		}
 		
 		if (GUI.Button (new Rect (Screen.width / 100, Screen.height / 2.9f, Screen.width / 10, Screen.height / 4.4f), string.Empty, Left)) {
+            audio.PlayOneShot(Click);
 			CarWindow = 0;
 		}
 		}
@@ -689,7 +692,7 @@ public class Garaj : MonoBehaviour {
 		}
 		if (PlayerPrefs.GetInt ("OptionCar_Mass_2") == 5) {
 		GUI.Box (new Rect (Screen.width / 2.65f, Screen.height / 1.9f, Screen.width / 4, Screen.height / 8), "Price: No", TextPrice);		
-		if (GUI.Button (new Rect (Screen.width / 2.4f, Screen.height / 1.6f, Screen.width / 6, Screen.height / 4), "Mass 5/5", MassG) && PlayerPrefs.GetInt ("Money") >= 6000) {
+		if (GUI.Button (new Rect (Screen.width / 2.4f, Screen.height / 1.6f, Screen.width / 6, Screen.height / 4), "Mass 5/5", MassG)) {
 				audio.PlayOneShot(Click);
 			}
 		}
@@ -999,7 +1002,7 @@ public class Garaj : MonoBehaviour {
 		}
 		if (PlayerPrefs.GetInt ("OptionCar_Mass_3") == 5) {
 		GUI.Box (new Rect (Screen.width / 2.65f, Screen.height / 1.9f, Screen.width / 4, Screen.height / 8), "Price: No", TextPrice);		
-		if (GUI.Button (new Rect (Screen.width / 2.4f, Screen.height / 1.6f, Screen.width / 6, Screen.height / 4), "Mass 5/5", MassG)  && PlayerPrefs.GetInt ("Money") >= 6000) {
+		if (GUI.Button (new Rect (Screen.width / 2.4f, Screen.height / 1.6f, Screen.width / 6, Screen.height / 4), "Mass 5/5", MassG)) {
 				audio.PlayOneShot(Click);
 			}
 		}
@@ -1117,6 +1120,7 @@ public class Garaj : MonoBehaviour {
 		
 			// The notice is drawn after every other control, so it appears above the garage. The
 			// full-screen Black50 box dims what lies under it.
+			GUI.enabled = true;
 			if (NotMoney) {
 			GUI.Box (new Rect (0, 0, Screen.width, Screen.height), string.Empty, Black50);	
 			GUI.Box (new Rect (Screen.width / 4, Screen.height / 7, Screen.width / 2, Screen.height / 7), "Have not money",NotMoneyText);

@@ -45,8 +45,8 @@ public class Menu : MonoBehaviour {
 
 
 		// Holding A while the menu is open wipes every saved key, including coins, unlocks and
-		// best scores.
-		if (Input.GetKey (KeyCode.A)) {
+		// best scores: a development build's reset, never a player's.
+		if (Debug.isDebugBuild && Input.GetKey (KeyCode.A)) {
 				PlayerPrefs.DeleteAll();
 				}
 	

@@ -16,16 +16,16 @@ public class Move2D : MonoBehaviour {
 	
 
 	void Update () {
-	// trigfunction is never assigned here, so force stays at its default value.
+	// trigfunction is the car's right axis in world space, the direction of the push.
+	trigfunction = Car.transform.TransformDirection (Vector3.right);
 	force.Set (trigfunction.x,trigfunction.y);
 
 	
 	}
 
-	void OnGUI()
+	void FixedUpdate()
 	{
-		// OnGUI can run more than once per frame, so the force may be applied several times in one
-		// frame.
+		// A continuous force is added once each physics step.
 		Car.rigidbody2D.AddForce (force * power);
 	}
 }

@@ -5,7 +5,7 @@ public class Toast {
 	public static int LENGTH_LONG = 1;
 	
 	public static void showText(string message, int duration) {
-		// Only the Java constructor runs with message and duration; nothing keeps the object.
-		new AndroidJavaObject("admob.admob", new object[]{ message, duration });
+		// Only the Java constructor runs with message and duration; its reference is released at once.
+		new AndroidJavaObject("admob.admob", new object[]{ message, duration }).Dispose();
 	}
 }

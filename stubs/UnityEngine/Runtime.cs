@@ -118,6 +118,9 @@ namespace UnityEngine
     // drawn under it in the frame; the held mouse goes to the first RepeatButton under it.
     public class GUI
     {
+        // A disabled control is drawn but takes no click.
+        public static bool enabled { get; set; } = true;
+
         public static void Box(Rect position, string text) { Driver.Draw("Box", position, text, null); }
 
         public static void Box(Rect position, string text, GUIStyle style) { Driver.Draw("Box", position, text, style); }
@@ -125,29 +128,35 @@ namespace UnityEngine
         public static bool Button(Rect position, string text, GUIStyle style)
         {
             Driver.Draw("Button", position, text, style);
-            return Driver.Take(ref Driver.click, position);
+            return enabled && Driver.Take(ref Driver.click, position);
         }
 
         public static bool RepeatButton(Rect position, string text, GUIStyle style)
         {
             Driver.Draw("RepeatButton", position, text, style);
-            return Driver.Take(ref Driver.hold, position);
+            return enabled && Driver.Take(ref Driver.hold, position);
         }
     }
 
     public sealed class Debug
     {
+        // The example is a player's build, not a development build.
+        public static bool isDebugBuild { get { return false; } }
+
         public static void Log(object message) { Driver.Print(Convert.ToString(message, CultureInfo.InvariantCulture)); }
 
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
     }
 
-    public class AndroidJavaObject
+    public class AndroidJavaObject : IDisposable
     {
         public AndroidJavaObject(string className, params object[] args)
         {
             Driver.Print("[android] " + className + "(" + string.Join(", ", args.Select(a => Convert.ToString(a, CultureInfo.InvariantCulture))) + ")");
         }
+
+        // No Java object is held here, so there is no reference to release.
+        public void Dispose() { }
     }
 
     public sealed class WaitForSeconds
