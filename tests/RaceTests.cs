@@ -41,8 +41,11 @@ public class RaceTests
 		Assert.True(car.rigidbody2D.velocity.x < 0f);
 		Driver.Key("W", 150);
 		Assert.InRange(car.rigidbody2D.velocity.magnitude, 190f, Drive(car).maxSpeed + 1600f / 10f * 0.02f);
+		car.transform.position = new Vector3(car.transform.position.x, 4f, 0f);
+		Driver.Frames();
 		car.rigidbody2D.velocity = new Vector2(0f, 0f);
-		car.transform.position = new Vector3(car.transform.position.x, -4f, 0f);
+		Driver.Key("W", 5);
+		Assert.Equal(0f, car.rigidbody2D.velocity.x);
 		Driver.Key("A", 10);
 		Assert.InRange(car.transform.eulerAngles.z, 0.1f, 90f);
 		Driver.Key("D", 25);

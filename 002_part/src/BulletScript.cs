@@ -25,10 +25,10 @@ public class BulletScript : UnityEngine.MonoBehaviour
         clone.velocity = this.transform.right * this.speed;
     }
 
-    public virtual void FixedUpdate()
+    public virtual void Update()
     {
-        // GetButtonDown is true only in the frame the button went down, and it is polled here in
-        // FixedUpdate. The muzzle flash is therefore shown for at most one physics step.
+        // GetButtonDown is true only in the frame the button went down, so it is polled here in
+        // Update, once a frame. The muzzle flash is shown for that one frame.
         if ((bool)UnityEngine.Input.GetButtonDown("Fire1"))
         {
             this.FireRocket();

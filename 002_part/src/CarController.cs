@@ -145,9 +145,9 @@ public class CarController : UnityEngine.MonoBehaviour
         }
 
         UnityEngine.RaycastHit2D hit;
-        // With no hit within distToGround, hit.point is zero, so distance becomes -position.y.
+        // With no hit within distToGround, distance is 0, so the car is not grounded.
         hit = UnityEngine.Physics2D.Raycast(this.raycast.position, -UnityEngine.Vector2.up, this.distToGround);
-        this.distance = hit.point.y - this.transform.position.y;
+        this.distance = hit ? hit.point.y - this.transform.position.y : 0f;
         // The car's local right axis in world space. Its x is positive while the car is mostly
         // upright and facing right, and this vector is also the direction of drive force.
         this.trigfunction = this.car.TransformDirection(UnityEngine.Vector3.right);
@@ -183,13 +183,15 @@ public class CarController : UnityEngine.MonoBehaviour
         }
 
         // Drive force is applied only when the car is grounded and not flipped, and air torque
-        // only when it is not grounded. The W and S branches each set the camera zoom, so the S
-        // branch decides the final zoom for this frame.
+        // only when it is not grounded. A force added in Update acts at the next physics step, so
+        // it is scaled by the share of a step that this frame covers. The W and S branches each
+        // set the camera zoom; S's branch leaves the zoom to W while W is held.
+        var share = UnityEngine.Time.deltaTime / UnityEngine.Time.fixedDeltaTime;
         if (this.isgrounded && !this.on_roof)
         {
             if ((bool)UnityEngine.Input.GetKey(UnityEngine.KeyCode.W))
             {
-                this.rigidbody2D.AddForce(this.force * this.power);
+                this.rigidbody2D.AddForce(this.force * this.power * share);
                 UnityEngine.Camera.main.orthographicSize = UnityEngine.Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, this.zoom, UnityEngine.Time.deltaTime * this.smooth);
             }
             else
@@ -199,10 +201,10 @@ public class CarController : UnityEngine.MonoBehaviour
 
             if ((bool)UnityEngine.Input.GetKey(UnityEngine.KeyCode.S))
             {
-                this.rigidbody2D.AddForce(this.force * -this.reverse);
+                this.rigidbody2D.AddForce(this.force * -this.reverse * share);
                 UnityEngine.Camera.main.orthographicSize = UnityEngine.Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, this.zoom, UnityEngine.Time.deltaTime * this.smooth);
             }
-            else
+            else if (!UnityEngine.Input.GetKey(UnityEngine.KeyCode.W))
             {
                 UnityEngine.Camera.main.orthographicSize = UnityEngine.Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, this.normal, UnityEngine.Time.deltaTime * this.smooth);
             }
@@ -212,12 +214,12 @@ public class CarController : UnityEngine.MonoBehaviour
         {
             if ((bool)UnityEngine.Input.GetKey(UnityEngine.KeyCode.A))
             {
-                this.rigidbody2D.AddTorque(this.Rotation);
+                this.rigidbody2D.AddTorque(this.Rotation * share);
             }
 
             if ((bool)UnityEngine.Input.GetKey(UnityEngine.KeyCode.D))
             {
-                this.rigidbody2D.AddTorque(-this.Rotation);
+                this.rigidbody2D.AddTorque(-this.Rotation * share);
             }
         }
 
@@ -263,16 +265,19 @@ public class CarController : UnityEngine.MonoBehaviour
             UnityEngine.Time.timeScale = 1f;
             // The on-screen pedals mirror the keys. The right pedal drives forward on the ground
             // and tilts with positive torque in the air, and the left pedal does the reverse.
+            // OnGUI runs for several events a frame: the pedals push on the repaint alone, by the
+            // share of a physics step that the frame covers.
+            var share = UnityEngine.Event.current.type == UnityEngine.EventType.Repaint ? UnityEngine.Time.deltaTime / UnityEngine.Time.fixedDeltaTime : 0f;
             if ((bool)UnityEngine.GUI.RepeatButton(new UnityEngine.Rect(UnityEngine.Screen.width / 1.255f, UnityEngine.Screen.height / 1.75f, UnityEngine.Screen.width / 5.5f, UnityEngine.Screen.height / 2.3f), string.Empty, this.PedalR))
             {
                 if (!this.isgrounded)
                 {
-                    this.rigidbody2D.AddTorque(this.Rotation);
+                    this.rigidbody2D.AddTorque(this.Rotation * share);
                 }
 
                 if (this.isgrounded)
                 {
-                    this.rigidbody2D.AddForce(this.force * this.power);
+                    this.rigidbody2D.AddForce(this.force * this.power * share);
                 }
 
                 UnityEngine.Camera.main.orthographicSize = UnityEngine.Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, this.zoom, UnityEngine.Time.deltaTime * this.smooth);
@@ -286,12 +291,12 @@ public class CarController : UnityEngine.MonoBehaviour
             {
                 if (!this.isgrounded)
                 {
-                    this.rigidbody2D.AddTorque(-this.Rotation);
+                    this.rigidbody2D.AddTorque(-this.Rotation * share);
                 }
 
                 if (this.isgrounded)
                 {
-                    this.rigidbody2D.AddForce(this.force * -this.reverse);
+                    this.rigidbody2D.AddForce(this.force * -this.reverse * share);
                 }
 
                 UnityEngine.Camera.main.orthographicSize = UnityEngine.Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, this.zoom, UnityEngine.Time.deltaTime * this.smooth);

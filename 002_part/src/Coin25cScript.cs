@@ -17,7 +17,7 @@ public class Coin25cScript : UnityEngine.MonoBehaviour
             this.M = UnityEngine.PlayerPrefs.GetInt("Money");
             this.M += 25;
             UnityEngine.PlayerPrefs.SetInt("Money", this.M);
-            this.audio.PlayOneShot(this.coinClip);
+            UnityEngine.AudioSource.PlayClipAtPoint(this.coinClip, this.transform.position);
             UnityEngine.Object.Destroy(this.gameObject, 0f);
         }
     }

@@ -13,7 +13,7 @@ public class Coin5cScript : UnityEngine.MonoBehaviour
     {
         if (hit.gameObject.tag == "Car")
         {
-            this.audio.PlayOneShot(this.coinClip);
+            UnityEngine.AudioSource.PlayClipAtPoint(this.coinClip, this.transform.position);
             UnityEngine.Object.Destroy(this.collider2D);
             this.M = UnityEngine.PlayerPrefs.GetInt("Money");
             this.M += 5;

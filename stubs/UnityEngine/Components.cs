@@ -41,6 +41,11 @@ namespace UnityEngine
     public struct RaycastHit2D
     {
         public Vector2 point;
+
+        public Collider2D collider { get; internal set; }
+
+        // True when the ray hit a collider.
+        public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
     }
 
     public class Physics2D
@@ -65,7 +70,7 @@ namespace UnityEngine
                 if (origin.x >= min.x && origin.x <= max.x && origin.y >= min.y && origin.y <= max.y) continue;
                 float enter = 0f, leave = distance;
                 if (!Slab(origin.x, d.x, min.x, max.x, ref enter, ref leave) || !Slab(origin.y, d.y, min.y, max.y, ref enter, ref leave)) continue;
-                if (enter < best) { best = enter; hit.point = origin + d * enter; }
+                if (enter < best) { best = enter; hit.point = origin + d * enter; hit.collider = box; }
             }
             return hit;
         }
@@ -108,7 +113,12 @@ namespace UnityEngine
 
     public sealed class AudioSource : Behaviour
     {
-        public void PlayOneShot(AudioClip clip)
+        // Plays from a source of its own, so the sound outlives the object that asked for it.
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { Play(clip); }
+
+        public void PlayOneShot(AudioClip clip) { Play(clip); }
+
+        static void Play(AudioClip clip)
         {
             Driver.Print("[sound] " + (clip == null ? "none" : clip.name) + " volume " + AudioListener.volume.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }

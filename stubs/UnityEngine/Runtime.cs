@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: Time, Screen, Input, PlayerPrefs, Application, QualitySettings, GUI,
-// Debug, AndroidJavaObject, WaitForSeconds and RequireComponent. What happens outside the game
-// (sound, quality, Android) is printed instead.
+// Event, Debug, AndroidJavaObject, WaitForSeconds and RequireComponent. What happens outside the
+// game (sound, quality, Android) is printed instead.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,6 +17,9 @@ namespace UnityEngine
 
         // One frame is 0.02 s of game time.
         public static float deltaTime { get { return 0.02f * timeScale; } }
+
+        // One physics step a frame, unscaled, as Unity's default.
+        public static float fixedDeltaTime { get { return 0.02f; } }
     }
 
     public sealed class Screen
@@ -136,6 +139,16 @@ namespace UnityEngine
             Driver.Draw("RepeatButton", position, text, style);
             return enabled && Driver.Take(ref Driver.hold, position);
         }
+    }
+
+    // OnGUI runs once a frame here, for one event that both takes the mouse and draws: the repaint.
+    public enum EventType { Repaint }
+
+    public sealed class Event
+    {
+        public static Event current { get; } = new Event();
+
+        public EventType type { get { return EventType.Repaint; } }
     }
 
     public sealed class Debug
