@@ -29,7 +29,7 @@ public class BulletScript : UnityEngine.MonoBehaviour
     {
         // GetButtonDown is true only in the frame the button went down, so it is polled here in
         // Update, once a frame. The muzzle flash is shown for that one frame.
-        if ((bool)UnityEngine.Input.GetButtonDown("Fire1"))
+        if (UnityEngine.Input.GetButtonDown("Fire1"))
         {
             this.FireRocket();
             this.flash.renderer.enabled = true;

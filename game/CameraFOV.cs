@@ -18,7 +18,7 @@ public class CameraFOV : UnityEngine.MonoBehaviour
         // The C key toggles between two orthographic sizes. Lerp with deltaTime * smooth moves a
         // fraction of the remaining gap each frame. At 60 fps that is about 0.083 of the gap.
         var x = true;
-        if ((bool)UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.C))
+        if (UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.C))
         {
             this.isZoomed = !this.isZoomed;
         }

@@ -139,7 +139,7 @@ public class CarController : UnityEngine.MonoBehaviour
             this.Rotation = 700;
         }
 
-        if ((bool)this.isRaycastDebug)
+        if (this.isRaycastDebug)
         {
             UnityEngine.Debug.DrawRay(this.raycast.position, -UnityEngine.Vector2.up * this.distToGround, UnityEngine.Color.red);
         }
@@ -189,7 +189,7 @@ public class CarController : UnityEngine.MonoBehaviour
         var share = UnityEngine.Time.deltaTime / UnityEngine.Time.fixedDeltaTime;
         if (this.isgrounded && !this.on_roof)
         {
-            if ((bool)UnityEngine.Input.GetKey(UnityEngine.KeyCode.W))
+            if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.W))
             {
                 this.rigidbody2D.AddForce(this.force * this.power * share);
                 UnityEngine.Camera.main.orthographicSize = UnityEngine.Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, this.zoom, UnityEngine.Time.deltaTime * this.smooth);
@@ -199,7 +199,7 @@ public class CarController : UnityEngine.MonoBehaviour
                 UnityEngine.Camera.main.orthographicSize = UnityEngine.Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, this.normal, UnityEngine.Time.deltaTime * this.smooth);
             }
 
-            if ((bool)UnityEngine.Input.GetKey(UnityEngine.KeyCode.S))
+            if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.S))
             {
                 this.rigidbody2D.AddForce(this.force * -this.reverse * share);
                 UnityEngine.Camera.main.orthographicSize = UnityEngine.Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, this.zoom, UnityEngine.Time.deltaTime * this.smooth);
@@ -212,12 +212,12 @@ public class CarController : UnityEngine.MonoBehaviour
 
         if (!this.isgrounded)
         {
-            if ((bool)UnityEngine.Input.GetKey(UnityEngine.KeyCode.A))
+            if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.A))
             {
                 this.rigidbody2D.AddTorque(this.Rotation * share);
             }
 
-            if ((bool)UnityEngine.Input.GetKey(UnityEngine.KeyCode.D))
+            if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.D))
             {
                 this.rigidbody2D.AddTorque(-this.Rotation * share);
             }
@@ -225,7 +225,7 @@ public class CarController : UnityEngine.MonoBehaviour
 
         // The R key resets the car upright and lifts it 3 units, but only after the flipped state
         // has been detected.
-        if (this.on_roof && (bool)UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.R))
+        if (this.on_roof && UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.R))
         {
             this.transform.eulerAngles = new UnityEngine.Vector3(0f, 0f, 0f);
             this.transform.Translate(0f, 3f, 0f);
@@ -243,8 +243,8 @@ public class CarController : UnityEngine.MonoBehaviour
         {
             UnityEngine.Time.timeScale = 0f;
             this._Intersial.SetActive(true);
-            UnityEngine.GUI.Box(new UnityEngine.Rect(0f, 0f, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), string.Empty, this.BackGround);
-            if ((bool)UnityEngine.GUI.RepeatButton(new UnityEngine.Rect(UnityEngine.Screen.width / 4, UnityEngine.Screen.height / 2.5f, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 4.4f), string.Empty, this.Restart))
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0f, 0f, UnityEngine.Screen.width, UnityEngine.Screen.height), string.Empty, this.BackGround);
+            if (UnityEngine.GUI.RepeatButton(new UnityEngine.Rect(UnityEngine.Screen.width / 4, UnityEngine.Screen.height / 2.5f, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 4.4f), string.Empty, this.Restart))
             {
                 // The _Intersial object is destroyed before the reload, so it is not carried into
                 // the next level.
@@ -252,7 +252,7 @@ public class CarController : UnityEngine.MonoBehaviour
                 UnityEngine.Application.LoadLevel(this.NamLvl);
             }
 
-            if ((bool)UnityEngine.GUI.RepeatButton(new UnityEngine.Rect(UnityEngine.Screen.width / 1.74f, UnityEngine.Screen.height / 2.5f, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 4.4f), string.Empty, this.MenuG))
+            if (UnityEngine.GUI.RepeatButton(new UnityEngine.Rect(UnityEngine.Screen.width / 1.74f, UnityEngine.Screen.height / 2.5f, UnityEngine.Screen.width / 6, UnityEngine.Screen.height / 4.4f), string.Empty, this.MenuG))
             {
                 UnityEngine.Application.LoadLevel("Menu");
             }
@@ -268,7 +268,7 @@ public class CarController : UnityEngine.MonoBehaviour
             // OnGUI runs for several events a frame: the pedals push on the repaint alone, by the
             // share of a physics step that the frame covers.
             var share = UnityEngine.Event.current.type == UnityEngine.EventType.Repaint ? UnityEngine.Time.deltaTime / UnityEngine.Time.fixedDeltaTime : 0f;
-            if ((bool)UnityEngine.GUI.RepeatButton(new UnityEngine.Rect(UnityEngine.Screen.width / 1.255f, UnityEngine.Screen.height / 1.75f, UnityEngine.Screen.width / 5.5f, UnityEngine.Screen.height / 2.3f), string.Empty, this.PedalR))
+            if (UnityEngine.GUI.RepeatButton(new UnityEngine.Rect(UnityEngine.Screen.width / 1.255f, UnityEngine.Screen.height / 1.75f, UnityEngine.Screen.width / 5.5f, UnityEngine.Screen.height / 2.3f), string.Empty, this.PedalR))
             {
                 if (!this.isgrounded)
                 {
@@ -287,7 +287,7 @@ public class CarController : UnityEngine.MonoBehaviour
                 UnityEngine.Camera.main.orthographicSize = UnityEngine.Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, this.normal, UnityEngine.Time.deltaTime * this.smooth);
             }
 
-            if ((bool)UnityEngine.GUI.RepeatButton(new UnityEngine.Rect(UnityEngine.Screen.width / 200, UnityEngine.Screen.height / 1.75f, UnityEngine.Screen.width / 5.5f, UnityEngine.Screen.height / 2.3f), string.Empty, this.PedalL))
+            if (UnityEngine.GUI.RepeatButton(new UnityEngine.Rect(UnityEngine.Screen.width / 200, UnityEngine.Screen.height / 1.75f, UnityEngine.Screen.width / 5.5f, UnityEngine.Screen.height / 2.3f), string.Empty, this.PedalL))
             {
                 if (!this.isgrounded)
                 {

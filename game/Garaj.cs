@@ -83,8 +83,8 @@ public class Garaj : MonoBehaviour {
             // audio is the legacy shortcut to the AudioSource on this GameObject. Every click on
             // this screen needs that source to be present.
             audio.PlayOneShot(Click);
-			((MonoBehaviour)transform.GetComponent<Menu>()).enabled = true;
-			((MonoBehaviour)this).enabled = false;
+			transform.GetComponent<Menu>().enabled = true;
+			enabled = false;
 		}
 		
 		

@@ -49,9 +49,9 @@ public class World : MonoBehaviour {
 		// When the car gets within 45 units of the spawn marker, a random piece is added there.
 		// The old marker is destroyed and the next one is looked up.
 		if (DistToCar <= 45) {
-						// The float overload of Random.Range includes its upper bound, so the cast
-						// can produce Maps.Length itself.
-						Instantiate (Maps[(int)Random.Range(0,Maps.Length)], SpawnMap.transform.position, transform.rotation);
+						// The int overload of Random.Range leaves out its upper bound, so the index
+						// is always inside Maps.
+						Instantiate (Maps[Random.Range(0,Maps.Length)], SpawnMap.transform.position, transform.rotation);
 						Destroy(SpawnMap.gameObject);
 						SpawnMap = GameObject.FindGameObjectWithTag("SpawnMap").transform;
 					}
