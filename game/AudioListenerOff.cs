@@ -8,18 +8,15 @@ public class AudioListenerOff : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnMouseEnter()
     {
-        var r = 1f;
         UnityEngine.Color tempColor;
         tempColor = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color;
-        tempColor.r = r;
+        tempColor.r = 1f;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = tempColor;
-        var g = 0f;
         tempColor = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color;
-        tempColor.g = g;
+        tempColor.g = 0f;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = tempColor;
-        var b = 0f;
         tempColor = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color;
-        tempColor.b = b;
+        tempColor.b = 0f;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = tempColor;
     }
 
@@ -28,18 +25,15 @@ public class AudioListenerOff : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnMouseExit()
     {
-        var r = 1f;
         UnityEngine.Color tempColor;
         tempColor = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color;
-        tempColor.r = r;
+        tempColor.r = 1f;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = tempColor;
-        var g = 1f;
         tempColor = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color;
-        tempColor.g = g;
+        tempColor.g = 1f;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = tempColor;
-        var b = 1f;
         tempColor = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color;
-        tempColor.b = b;
+        tempColor.b = 1f;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = tempColor;
     }
 

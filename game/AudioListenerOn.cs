@@ -7,18 +7,15 @@ public class AudioListenerOn : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnMouseEnter()
     {
-        var r = 0f;
         UnityEngine.Color tempColor;
         tempColor = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color;
-        tempColor.r = r;
+        tempColor.r = 0f;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = tempColor;
-        var g = 1f;
         tempColor = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color;
-        tempColor.g = g;
+        tempColor.g = 1f;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = tempColor;
-        var b = 0f;
         tempColor = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color;
-        tempColor.b = b;
+        tempColor.b = 0f;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = tempColor;
     }
 
@@ -27,18 +24,15 @@ public class AudioListenerOn : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnMouseExit()
     {
-        var r = 1f;
         UnityEngine.Color tempColor;
         tempColor = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color;
-        tempColor.r = r;
+        tempColor.r = 1f;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = tempColor;
-        var g = 1f;
         tempColor = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color;
-        tempColor.g = g;
+        tempColor.g = 1f;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = tempColor;
-        var b = 1f;
         tempColor = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color;
-        tempColor.b = b;
+        tempColor.b = 1f;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = tempColor;
     }
 

@@ -17,13 +17,12 @@ public class CameraFOV : UnityEngine.MonoBehaviour
     {
         // The C key toggles between two orthographic sizes. Lerp with deltaTime * smooth moves a
         // fraction of the remaining gap each frame. At 60 fps that is about 0.083 of the gap.
-        var x = true;
         if (UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.C))
         {
             this.isZoomed = !this.isZoomed;
         }
 
-        if (this.isZoomed == x)
+        if (this.isZoomed)
         {
             UnityEngine.Camera.main.orthographicSize = UnityEngine.Mathf.Lerp(UnityEngine.Camera.main.orthographicSize, this.zoom, UnityEngine.Time.deltaTime * this.smooth);
         }

@@ -27,12 +27,11 @@ public class CameraScript : UnityEngine.MonoBehaviour
 
     public virtual System.Collections.IEnumerator Start()
     {
-        var x = true;
         // Waits 0.1 s before looking up the target so the spawned "Player" object has time to
         // exist. The lookup is made only when isNoTarget is set; otherwise target stays null and
         // the camera never moves.
         yield return new UnityEngine.WaitForSeconds(0.1f);
-        if (this.isNoTarget == x)
+        if (this.isNoTarget)
         {
             this.target = UnityEngine.GameObject.FindWithTag("Player").transform;
         }
@@ -55,18 +54,13 @@ public class CameraScript : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void MoveCamera()
     {
-        float targetX;
-        targetX = this.target.position.x + this.settings.horizontalOffset;
         UnityEngine.Vector3 position;
         position = this.transform.position;
-        position.x = targetX;
+        position.x = this.target.position.x + this.settings.horizontalOffset;
         this.transform.position = position;
-        float targetY;
-        targetY = this.target.position.y + this.settings.verticalOffset;
-        UnityEngine.Vector3 position1;
-        position1 = this.transform.position;
-        position1.y = targetY;
-        this.transform.position = position1;
+        position = this.transform.position;
+        position.y = this.target.position.y + this.settings.verticalOffset;
+        this.transform.position = position;
     }
 
     public virtual void Main()

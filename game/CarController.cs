@@ -61,22 +61,21 @@ public class CarController : UnityEngine.MonoBehaviour
         // Upgrade levels are read from PlayerPrefs every frame. When several of the Car_N flags
         // are set, the last one checked wins. A missing key reads as 0, which gives the base power
         // of 1500 and base rotation of 500.
-        var tr = true;
-        if (this.Car_1 == tr)
+        if (this.Car_1)
         {
             this.P = UnityEngine.PlayerPrefs.GetInt("OptionCar_Power_1");
             this.M = UnityEngine.PlayerPrefs.GetInt("OptionCar_Mass_1");
             this.R = UnityEngine.PlayerPrefs.GetInt("OptionCar_Rotation_1");
         }
 
-        if (this.Car_2 == tr)
+        if (this.Car_2)
         {
             this.P = UnityEngine.PlayerPrefs.GetInt("OptionCar_Power_2");
             this.M = UnityEngine.PlayerPrefs.GetInt("OptionCar_Mass_2");
             this.R = UnityEngine.PlayerPrefs.GetInt("OptionCar_Rotation_2");
         }
 
-        if (this.Car_3 == tr)
+        if (this.Car_3)
         {
             this.P = UnityEngine.PlayerPrefs.GetInt("OptionCar_Power_3");
             this.M = UnityEngine.PlayerPrefs.GetInt("OptionCar_Mass_3");
@@ -85,56 +84,54 @@ public class CarController : UnityEngine.MonoBehaviour
 
         // Levels 0 to 5 map to power 1500 + 50 * level, capped at 1700, so levels 4 and 5 give the
         // same value. Any other level leaves power at its previous value.
-        var powerLevel = this.P;
-        if (powerLevel == 0)
+        if (this.P == 0)
         {
             this.power = 1500;
         }
-        else if (powerLevel == 1)
+        else if (this.P == 1)
         {
             this.power = 1550;
         }
-        else if (powerLevel == 2)
+        else if (this.P == 2)
         {
             this.power = 1600;
         }
-        else if (powerLevel == 3)
+        else if (this.P == 3)
         {
             this.power = 1650;
         }
-        else if (powerLevel == 4)
+        else if (this.P == 4)
         {
             this.power = 1700;
         }
-        else if (powerLevel == 5)
+        else if (this.P == 5)
         {
             this.power = 1700;
         }
 
         // Rotation uses the same mapping, 500 + 50 * level, capped at 700. The constructor value
         // of 750 is replaced on the first frame that has a level from 0 to 5.
-        var rotationLevel = this.R;
-        if (rotationLevel == 0)
+        if (this.R == 0)
         {
             this.Rotation = 500;
         }
-        else if (rotationLevel == 1)
+        else if (this.R == 1)
         {
             this.Rotation = 550;
         }
-        else if (rotationLevel == 2)
+        else if (this.R == 2)
         {
             this.Rotation = 600;
         }
-        else if (rotationLevel == 3)
+        else if (this.R == 3)
         {
             this.Rotation = 650;
         }
-        else if (rotationLevel == 4)
+        else if (this.R == 4)
         {
             this.Rotation = 700;
         }
-        else if (rotationLevel == 5)
+        else if (this.R == 5)
         {
             this.Rotation = 700;
         }

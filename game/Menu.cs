@@ -217,10 +217,9 @@ public class Menu : MonoBehaviour {
 								if(GUI.Button(new Rect(Screen.width/3.3f,Screen.height/5,Screen.width/2.5f,Screen.height/1.5f),string.Empty, Machine_1))
 					{
 				audio.PlayOneShot(Click);
-						int nm = 1;
 						// "NamMachine" tells NamCar in the race scene which car to show: 1, 2 or
 						// 3.
-						PlayerPrefs.SetInt("NamMachine",nm);
+						PlayerPrefs.SetInt("NamMachine",1);
 						window = 3;
 					}
 					
@@ -245,8 +244,7 @@ public class Menu : MonoBehaviour {
 					if(GUI.Button(new Rect(Screen.width/3.3f,Screen.height/5,Screen.width/2.5f,Screen.height/1.5f),string.Empty, Machine_2))
 						{
 					audio.PlayOneShot(Click);
-							int nm = 2;
-							PlayerPrefs.SetInt("NamMachine",nm);
+							PlayerPrefs.SetInt("NamMachine",2);
 							window = 3;
 						}
 					} else if(PlayerPrefs.GetInt("Machine") < 2)
@@ -296,8 +294,7 @@ public class Menu : MonoBehaviour {
 					if(GUI.Button(new Rect(Screen.width/3.3f,Screen.height/5,Screen.width/2.5f,Screen.height/1.5f),string.Empty, Machine_3))
 						{
 					audio.PlayOneShot(Click);
-							int nm = 3;
-							PlayerPrefs.SetInt("NamMachine",nm);
+							PlayerPrefs.SetInt("NamMachine",3);
 							window = 3;
 						}
 					} else if(PlayerPrefs.GetInt("Machine") < 3)
